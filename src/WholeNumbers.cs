@@ -7,8 +7,8 @@ namespace WiresDecimalsBegone;
 internal static class WholeNumbers
 {
     /// <summary>
-    /// Accepts one number with optional sign, surrounding spaces and '.' or ',' decimals, e.g. "
-    /// -12,5 ".
+    /// Accepts one number with optional sign, surrounding spaces and '.' or ',' decimals,
+    /// e.g. " -12,5 ".
     /// </summary>
     private static readonly Regex NumberLabel = new Regex(
         @"^(?<leading>\s*)(?<sign>[+\-]?)(?<value>\d+(?:[\.,]\d+)?)(?<trailing>\s*)$",
